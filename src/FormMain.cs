@@ -12,7 +12,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
-using MineRia;
+using BLSoft;
 
 using MySql.Data.MySqlClient;
 
