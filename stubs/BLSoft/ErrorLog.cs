@@ -1,0 +1,81 @@
+// Stand-in for ErrorLog from the maker's BLSoft library, which can't be had: one log file a day
+// in the Logs folder under Utilities.BaseCommonAppPath().
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace BLSoft
+{
+    public enum ErrorLogType
+    {
+        Error
+    }
+
+    public static class ErrorLog
+    {
+        private static readonly object locker = new object();
+
+        private static string LogFolder
+        {
+            get { return Path.Combine(Utilities.BaseCommonAppPath(), "Logs"); }
+        }
+
+        private static string CurrentLogFile
+        {
+            get { return Path.Combine(LogFolder, DateTime.Now.ToString("yyyy-MM-dd") + ".log"); }
+        }
+
+        public static void Log(string message)
+        {
+            lock (locker)
+            {
+                Directory.CreateDirectory(LogFolder);
+                File.AppendAllText(CurrentLogFile, string.Format("{0:yyyy-MM-dd HH:mm:ss}  {1}{2}", DateTime.Now, message, Environment.NewLine));
+            }
+        }
+
+        public static void Log(ErrorLogType type, string message)
+        {
+            Log(type + ": " + message);
+        }
+
+        public static void ShowCurrentLog()
+        {
+            string log;
+            lock (locker)
+            {
+                log = File.Exists(CurrentLogFile) ? File.ReadAllText(CurrentLogFile) : string.Empty;
+            }
+            MessageBox.Show(log, "Today's Log");
+        }
+
+        public static void ClearCurrentLog()
+        {
+            lock (locker)
+            {
+                if (File.Exists(CurrentLogFile))
+                {
+                    File.WriteAllText(CurrentLogFile, string.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deletes the log files last written before the cutoff.
+        /// </summary>
+        public static void FlushOldLogs(DateTime cutoff)
+        {
+            lock (locker)
+            {
+                if (!Directory.Exists(LogFolder)) return;
+                foreach (string file in Directory.GetFiles(LogFolder, "*.log"))
+                {
+                    if (File.GetLastWriteTime(file) < cutoff)
+                    {
+                        File.Delete(file);
+                    }
+                }
+            }
+        }
+    }
+}
