@@ -155,7 +155,7 @@ namespace LantaLio
 
             if (result == null)
             {
-                result = Globals.LoadXmlFromResources<TvListingsInfoList>("DefaultTVFeeds.xml");
+                result = Globals.LoadXmlFromResources<TvListingsInfoList>(Globals.DefaultTVFeedsXML);
             }
 
             if (result == null)
