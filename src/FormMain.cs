@@ -976,19 +976,26 @@ namespace LantaLio
                         dataReader.Read();
                         int id = dataReader.GetInt32(0);
 
-                        // The first row returned is the one kept and updated.
+                        // The first row returned is the one kept and updated. The others are
+                        // deleted once the reader is closed, as the connection allows one at a time.
                         int lastId = id;
+                        List<int> extraIds = new List<int>();
                         while (dataReader.Read())
                         {
-                            id = dataReader.GetInt32(0);
+                            extraIds.Add(dataReader.GetInt32(0));
+                        }
+
+                        dataReader.Close();
+
+                        foreach (int extraId in extraIds)
+                        {
+                            id = extraId;
 
                             m_dbCommand.CommandText = "DELETE FROM utility_status WHERE id = @id";
                             m_dbCommand.Parameters.Clear();
                             m_dbCommand.Parameters.AddWithValue("@id", id);
                             m_dbCommand.ExecuteNonQuery();
                         }
-
-                        dataReader.Close();
 
                         m_dbCommand.CommandText =
                             "UPDATE utility_status SET StatusDetail=@statusDetail, Status=@status, NextRunTime=CURRENT_TIMESTAMP+INTERVAL @interval MINUTE, Version=@version, SystemIP=@systemIP, SystemName=@systemName WHERE id=@id";
