@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -72,7 +73,15 @@ namespace LantaLio.Tests
                     }
                     finally
                     {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            // A worker that completes after its form is gone would fail in a later test.
+                            BackgroundWorker[] workers = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Where(field => field.FieldType == typeof(BackgroundWorker))
+                                .Select(field => (BackgroundWorker)field.GetValue(form)).ToArray();
+                            PumpUntil(() => workers.All(worker => !worker.IsBusy));
+                            form.Dispose();
+                        }
                         done.Set();
                     }
                 });
@@ -154,6 +163,20 @@ namespace LantaLio.Tests
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Clicks a button as a user does: its tab is brought to the front first, since a button
+        /// on a hidden tab can't be clicked.
+        /// </summary>
+        public static void Click(Button button)
+        {
+            for (Control parent = button.Parent; parent != null; parent = parent.Parent)
+            {
+                TabPage page = parent as TabPage;
+                if (page != null) ((TabControl)page.Parent).SelectedTab = page;
+            }
+            button.PerformClick();
         }
 
         public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
