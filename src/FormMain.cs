@@ -252,6 +252,10 @@ namespace LantaLio
                 MyInstance.Enabled = enabled;
                 Globals.instances.Add(new ReaderInstance(MyInstance));
             }
+            else
+            {
+                Globals.instances.Remove(MyInstance);
+            }
         }
 
         public ReaderInstance GetInstance() { return MyInstance; }
