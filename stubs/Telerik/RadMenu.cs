@@ -77,6 +77,14 @@ namespace Telerik.WinControls.UI
         public void Add(RadShortcut shortcut)
         {
             owner.ShortcutKeys = shortcut.KeyData;
+            // Mono only takes note of a shortcut as its item joins a tool strip, so it joins again.
+            ToolStrip strip = owner.Owner;
+            if (strip != null)
+            {
+                int index = strip.Items.IndexOf(owner);
+                strip.Items.Remove(owner);
+                strip.Items.Insert(index, owner);
+            }
         }
     }
 }
