@@ -29,6 +29,7 @@ namespace LantaLio
             this.buttonReadNow = new Telerik.WinControls.UI.RadButton();
             this.textBoxClock = new System.Windows.Forms.TextBox();
             this.radGridView1 = new Telerik.WinControls.UI.RadGridView();
+            this.btnRemove = new Telerik.WinControls.UI.RadButton();
             this.radGroupBox5 = new Telerik.WinControls.UI.RadGroupBox();
             this.label12 = new System.Windows.Forms.Label();
             this.timeCheckTvListings = new Telerik.WinControls.UI.RadDateTimePicker();
@@ -70,6 +71,7 @@ namespace LantaLio
             ((System.ComponentModel.ISupportInitialize)(this.buttonReadNow)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGridView1.MasterTemplate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnRemove)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGroupBox5)).BeginInit();
             this.radGroupBox5.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.timeCheckTvListings)).BeginInit();
@@ -204,6 +206,16 @@ namespace LantaLio
             this.radGridView1.TabIndex = 4;
             this.radGridView1.Text = "radGridView1";
             this.radGridView1.Click += new System.EventHandler(this.radGridView1_Click);
+            // 
+            // btnRemove
+            // 
+            this.btnRemove.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRemove.Location = new System.Drawing.Point(7, 252);
+            this.btnRemove.Name = "btnRemove";
+            this.btnRemove.Size = new System.Drawing.Size(90, 30);
+            this.btnRemove.TabIndex = 5;
+            this.btnRemove.Text = "Remove";
+            this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
             // 
             // radGroupBox5
             // 
@@ -546,6 +558,7 @@ namespace LantaLio
             // 
             this.radPageViewPage2.BackColor = System.Drawing.Color.White;
             this.radPageViewPage2.Controls.Add(this.radGridView1);
+            this.radPageViewPage2.Controls.Add(this.btnRemove);
             this.radPageViewPage2.ItemSize = new System.Drawing.SizeF(142F, 35F);
             this.radPageViewPage2.Location = new System.Drawing.Point(10, 44);
             this.radPageViewPage2.Name = "radPageViewPage2";
@@ -594,6 +607,7 @@ namespace LantaLio
             ((System.ComponentModel.ISupportInitialize)(this.buttonReadNow)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGridView1.MasterTemplate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnRemove)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGroupBox5)).EndInit();
             this.radGroupBox5.ResumeLayout(false);
             this.radGroupBox5.PerformLayout();
@@ -655,6 +669,7 @@ namespace LantaLio
         private Telerik.WinControls.UI.RadGroupBox radGroupBox5;
         private System.Windows.Forms.Label label11;
         private Telerik.WinControls.UI.RadGridView radGridView1;
+        private Telerik.WinControls.UI.RadButton btnRemove;
         private System.Windows.Forms.Label label12;
         private Telerik.WinControls.UI.RadDateTimePicker timeCheckTvListings;
         private System.Windows.Forms.Label label13;
