@@ -105,7 +105,8 @@ namespace LantaLio.Tests
             Ui.Run(() =>
             {
                 Db.Clear();
-                string one = Db.Feed("one", Db.Programme("News", -10, 20), Db.Programme("Film", 20, 120), Db.Programme("Late", 120, 180));
+                TvListing film = Db.Programme("Film", 20, 120);
+                string one = Db.Feed("one", Db.Programme("News", -10, 20), film, Db.Programme("Late", 120, 180));
                 string two = Db.Feed("two", Db.Programme("Quiz", -30, 5), Db.Programme("Sport", 5, 65));
 
                 FormMain form = Open(Db.Instance("Desk", one, two));
@@ -119,8 +120,8 @@ namespace LantaLio.Tests
                 Assert.Equal(new object[] { 5, 4, 3, 2 }, stories.ConvertAll(s => s[2]));
                 Assert.All(stories, s => Assert.Equal(1, s[3]));
                 Assert.All(stories, s => Assert.Equal(topics[0][0], s[4]));
-                Assert.Equal(Db.Programme("Film", 20, 120).StartTime, stories[2][5]);
-                Assert.Equal(Db.Programme("Film", 20, 120).EndTime, stories[2][6]);
+                Assert.Equal(film.StartTime, stories[2][5]);
+                Assert.Equal(film.EndTime, stories[2][6]);
 
                 // A row the reader would rewrite shows whether the second read wrote anything.
                 Db.Execute("UPDATE story SET priority = 99 WHERE ID = @p0", stories[0][0]);
@@ -129,7 +130,7 @@ namespace LantaLio.Tests
                 Assert.Equal(99, Stories()[0][2]);
                 Assert.Single(Db.Rows("SELECT id FROM story_topic"));
 
-                Db.Feed("one", Db.Programme("Breaking", -10, 20), Db.Programme("Film", 20, 120));
+                Db.Feed("one", Db.Programme("Breaking", -10, 20), film);
                 ReadNow(form);
                 List<object[]> updated = Stories();
                 Assert.Equal(stories.ConvertAll(s => s[0]), updated.ConvertAll(s => s[0]));
