@@ -51,7 +51,7 @@ namespace LantaLio
             // 
             // buttonReleaseNotes
             // 
-            this.buttonReleaseNotes.Location = new System.Drawing.Point(146, 96);
+            this.buttonReleaseNotes.Location = new System.Drawing.Point(206, 96);
             this.buttonReleaseNotes.Name = "buttonReleaseNotes";
             this.buttonReleaseNotes.Size = new System.Drawing.Size(100, 25);
             this.buttonReleaseNotes.TabIndex = 3;
@@ -61,7 +61,7 @@ namespace LantaLio
             // buttonClose
             // 
             this.buttonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonClose.Location = new System.Drawing.Point(252, 96);
+            this.buttonClose.Location = new System.Drawing.Point(312, 96);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(75, 25);
             this.buttonClose.TabIndex = 4;
@@ -72,7 +72,7 @@ namespace LantaLio
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonClose;
-            this.ClientSize = new System.Drawing.Size(339, 133);
+            this.ClientSize = new System.Drawing.Size(399, 133);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.labelRunningVersion);
             this.Controls.Add(this.labelListedVersion);
