@@ -1,6 +1,7 @@
 // Stand-in for ErrorLog from the maker's BLSoft library, which can't be had: one log file a day
-// in the Logs folder under Utilities.BaseCommonAppPath().
+// in the Logs folder under Utilities.BaseCommonAppPath(), shown in a small read-only window.
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -46,7 +47,14 @@ namespace BLSoft
             {
                 log = File.Exists(CurrentLogFile) ? File.ReadAllText(CurrentLogFile) : string.Empty;
             }
-            MessageBox.Show(log, "Today's Log");
+            using (Form window = new Form { Text = "Today's Log", ClientSize = new Size(700, 450), StartPosition = FormStartPosition.CenterParent })
+            {
+                Button close = new Button { Text = "Close", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+                window.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = log });
+                window.Controls.Add(close);
+                window.CancelButton = close;
+                window.ShowDialog();
+            }
         }
 
         public static void ClearCurrentLog()

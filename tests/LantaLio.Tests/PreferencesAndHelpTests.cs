@@ -92,15 +92,24 @@ namespace LantaLio.Tests
                 File.SetLastWriteTime(recent, DateTime.Now.AddDays(-9));
 
                 FormMDI mdi = StartWithOneReader(new ReaderInstance { InstanceName = "Desk" });
+                List<string> shown = new List<string>();
+                Action<Form> read = form =>
+                {
+                    shown.Add(Ui.Find<TextBox>(form, box => true).Text);
+                    form.Close();
+                };
+                Ui.Answer(read);
                 FormMDITests.Menu(mdi, "radMenuItemReadLog");
                 FormMDITests.Menu(mdi, "radMenuItemClearLog");
+                Ui.Answer(read);
                 FormMDITests.Menu(mdi, "radMenuItemReadLog");
 
                 Assert.False(File.Exists(old));
                 Assert.True(File.Exists(recent));
-                Assert.Contains("Application Launched", Ui.Dialogs[0]);
-                Assert.Contains("Desk: ", Ui.Dialogs[0]);
-                Assert.Equal("", Ui.Dialogs[1]);
+                Assert.Equal(new[] { "Today's Log", "Today's Log" }, Ui.Dialogs);
+                Assert.Contains("Application Launched", shown[0]);
+                Assert.Contains("Desk: ", shown[0]);
+                Assert.Equal("", shown[1]);
             });
         }
 
