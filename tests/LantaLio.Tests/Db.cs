@@ -86,6 +86,14 @@ namespace LantaLio.Tests
         }
 
         /// <summary>
+        /// A feed of one programme on now.
+        /// </summary>
+        public static string OneFeed()
+        {
+            return Feed("one", Programme("News", -10, 20));
+        }
+
+        /// <summary>
         /// A programme that starts the given minutes from now, whole seconds only.
         /// </summary>
         public static TvListing Programme(string name, int startMinutes, int endMinutes)

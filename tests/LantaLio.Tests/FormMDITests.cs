@@ -15,11 +15,12 @@ namespace LantaLio.Tests
     public class FormMDITests
     {
         /// <summary>
-        /// Shows the main window and pumps until it has restored its readers, each loaded, and
-        /// checked for updates.
+        /// Saves the given instances, if any, then shows the main window and pumps until it has
+        /// restored its readers, each loaded, and checked for updates.
         /// </summary>
-        internal static FormMDI Start()
+        internal static FormMDI Start(params ReaderInstance[] saved)
         {
+            if (saved.Length > 0) XmlHelper.Serialize(saved.ToList(), Globals.instancesFile);
             FormMDI mdi = new FormMDI();
             mdi.Show();
             Ui.PumpUntil(() => Ui.Get<Timer>(mdi, "tmrLogCleanup").Enabled && !Ui.Get<BackgroundWorker>(mdi, "bgWorkerCheckForUpdates").IsBusy);
@@ -60,6 +61,11 @@ namespace LantaLio.Tests
             return XmlHelper.Deserialize<ReaderInstance[]>(Globals.instancesFile).Select(instance => instance.InstanceName).ToList();
         }
 
+        internal static ReaderInstance Named(string name)
+        {
+            return new ReaderInstance { InstanceName = name };
+        }
+
         private static string Clock(FormMain form)
         {
             return Ui.Get<TextBox>(form, "textBoxClock").Text;
@@ -73,9 +79,8 @@ namespace LantaLio.Tests
                 ReaderInstance second = Db.Instance("Desk B", "http://127.0.0.1:1/b.xml");
                 second.UpdateInterval = new TimeSpan(0, 30, 0);
                 second.Enabled = false;
-                XmlHelper.Serialize(new List<ReaderInstance> { new ReaderInstance { InstanceName = "Desk A" }, second, new ReaderInstance { InstanceName = "Desk A", MySQLServer = "duplicate" } }, Globals.instancesFile);
 
-                FormMDI mdi = Start();
+                FormMDI mdi = Start(Named("Desk A"), second, new ReaderInstance { InstanceName = "Desk A", MySQLServer = "duplicate" });
 
                 Assert.Contains("Topic = On Now", File.ReadAllText(Path.Combine(Ui.DataDir, "settings.ini")));
                 Assert.Equal(new[] { "Desk A", "Desk B" }, Dock(mdi).DockWindows.Select(window => window.Text));
@@ -96,8 +101,7 @@ namespace LantaLio.Tests
         {
             Ui.Run(() =>
             {
-                XmlHelper.Serialize(new List<ReaderInstance> { new ReaderInstance { InstanceName = "Desk A" } }, Globals.instancesFile);
-                FormMDI mdi = Start();
+                FormMDI mdi = Start(Named("Desk A"));
 
                 AnswerInstanceName("Desk B");
                 Menu(mdi, "radMenuItemNewInstance");
@@ -118,8 +122,7 @@ namespace LantaLio.Tests
         {
             Ui.Run(() =>
             {
-                XmlHelper.Serialize(new List<ReaderInstance> { new ReaderInstance { InstanceName = "Desk A" } }, Globals.instancesFile);
-                FormMDI mdi = Start();
+                FormMDI mdi = Start(Named("Desk A"));
 
                 AnswerInstanceName("");
                 Menu(mdi, "radMenuItemNewInstance");
@@ -137,8 +140,7 @@ namespace LantaLio.Tests
         {
             Ui.Run(() =>
             {
-                XmlHelper.Serialize(new List<ReaderInstance> { new ReaderInstance { InstanceName = "Desk A" }, new ReaderInstance { InstanceName = "Desk B" } }, Globals.instancesFile);
-                FormMDI mdi = Start();
+                FormMDI mdi = Start(Named("Desk A"), Named("Desk B"));
                 Dock(mdi).ActiveWindow = Dock(mdi).DockWindows[1];
 
                 Ui.Answer("No");
@@ -159,8 +161,7 @@ namespace LantaLio.Tests
         {
             Ui.Run(() =>
             {
-                XmlHelper.Serialize(new List<ReaderInstance> { new ReaderInstance { InstanceName = "Desk A" }, new ReaderInstance { InstanceName = "Desk B" } }, Globals.instancesFile);
-                FormMDI mdi = Start();
+                FormMDI mdi = Start(Named("Desk A"), Named("Desk B"));
                 FormMain reader = Readers(mdi)[0];
                 ReaderInstance good = Db.Instance("Desk A");
                 Ui.Get<TextBox>(reader, "textBoxMysqlDatabase").Text = good.DatabaseName;

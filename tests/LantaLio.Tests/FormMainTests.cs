@@ -165,7 +165,7 @@ namespace LantaLio.Tests
             Ui.Run(() =>
             {
                 Db.Clear();
-                FormMain form = Open(Db.Instance("Desk", Db.Feed("one", Db.Programme("News", -10, 20))));
+                FormMain form = Open(Db.Instance("Desk", Db.OneFeed()));
                 PictureBox light = Ui.Get<PictureBox>(form, "pictureBoxEnabled");
                 MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
 
@@ -194,7 +194,7 @@ namespace LantaLio.Tests
                 Db.Clear();
                 Db.Execute("INSERT INTO utility_status (Module, UtilityName, Status) VALUES ('Super Ticker', @p0, 'R'), ('Super Ticker', @p0, 'R'), ('Super Ticker', 'Other', 'G')", Ui.Product);
 
-                FormMain form = Open(Db.Instance("Desk", Db.Feed("one", Db.Programme("News", -10, 20))));
+                FormMain form = Open(Db.Instance("Desk", Db.OneFeed()));
 
                 List<object[]> rows = Db.Rows("SELECT Module, Status, StatusDetail, Version, SystemName, NextRunTime FROM utility_status WHERE UtilityName = @p0", Ui.Product);
                 Assert.Single(rows);
@@ -214,7 +214,7 @@ namespace LantaLio.Tests
             Ui.Run(() =>
             {
                 Db.Clear();
-                FormMain form = Open(Db.Instance("Desk", Db.Feed("one", Db.Programme("News", -10, 20))));
+                FormMain form = Open(Db.Instance("Desk", Db.OneFeed()));
                 RadDateTimePicker picker = Ui.Get<RadDateTimePicker>(form, "timeCheckTvListings");
 
                 picker.Value = new DateTime(2020, 1, 1, 0, 3, 0);

@@ -13,12 +13,6 @@ namespace LantaLio.Tests
     {
         private static readonly string SettingsFile = Path.Combine(Ui.DataDir, "settings.ini");
 
-        private static FormMDI StartWithOneReader(ReaderInstance instance)
-        {
-            XmlHelper.Serialize(new List<ReaderInstance> { instance }, Globals.instancesFile);
-            return FormMDITests.Start();
-        }
-
         private static void CheckForUpdates(FormMDI mdi)
         {
             FormMDITests.Menu(mdi, "radMenuItemCheckForUpdates");
@@ -31,13 +25,13 @@ namespace LantaLio.Tests
             Ui.Run(() =>
             {
                 Db.Clear();
-                FormMDI mdi = StartWithOneReader(new ReaderInstance { InstanceName = "Desk" });
+                FormMDI mdi = FormMDITests.Start(FormMDITests.Named("Desk"));
                 Assert.Equal(new[] { "[Settings]", "DeleteLogsOlderThan = 10", "VerboseLogging = False", "Topic = On Now" }, File.ReadAllLines(SettingsFile).Select(line => line.Trim('\uFEFF')).Where(line => line.Length > 0));
                 mdi.Dispose();
 
                 File.WriteAllText(SettingsFile, "[Settings]\nDeleteLogsOlderThan = 3\nVerboseLogging = True\nTopic = Tonight\n");
                 Globals.instances.Clear();
-                StartWithOneReader(Db.Instance("Desk", Db.Feed("one", Db.Programme("News", -10, 20))));
+                FormMDITests.Start(Db.Instance("Desk", Db.OneFeed()));
 
                 Assert.Equal(3, Globals.DeleteLogsOlderThan);
                 Assert.True(Globals.VerboseLogging);
@@ -50,7 +44,7 @@ namespace LantaLio.Tests
         {
             Ui.Run(() =>
             {
-                FormMDI mdi = StartWithOneReader(new ReaderInstance { InstanceName = "Desk" });
+                FormMDI mdi = FormMDITests.Start(FormMDITests.Named("Desk"));
                 List<string> shown = new List<string>();
                 Ui.Answer(form =>
                 {
@@ -91,7 +85,7 @@ namespace LantaLio.Tests
                 File.SetLastWriteTime(old, DateTime.Now.AddDays(-11));
                 File.SetLastWriteTime(recent, DateTime.Now.AddDays(-9));
 
-                FormMDI mdi = StartWithOneReader(new ReaderInstance { InstanceName = "Desk" });
+                FormMDI mdi = FormMDITests.Start(FormMDITests.Named("Desk"));
                 List<string> shown = new List<string>();
                 Action<Form> read = form =>
                 {
@@ -118,7 +112,7 @@ namespace LantaLio.Tests
         {
             Ui.Run(() =>
             {
-                FormMDI mdi = StartWithOneReader(new ReaderInstance { InstanceName = "Desk" });
+                FormMDI mdi = FormMDITests.Start(FormMDITests.Named("Desk"));
                 List<string> labels = new List<string>();
 
                 Ui.WriteUpdateList(null, null);
@@ -144,7 +138,7 @@ namespace LantaLio.Tests
         {
             Ui.Run(() =>
             {
-                FormMDI mdi = StartWithOneReader(new ReaderInstance { InstanceName = "Desk" });
+                FormMDI mdi = FormMDITests.Start(FormMDITests.Named("Desk"));
 
                 FormMDITests.Menu(mdi, "radMenuItemReleaseNotes");
 
