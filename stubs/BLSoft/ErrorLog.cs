@@ -16,10 +16,7 @@ namespace BLSoft
     {
         private static readonly object locker = new object();
 
-        private static string LogFolder
-        {
-            get { return Path.Combine(Utilities.BaseCommonAppPath(), "Logs"); }
-        }
+        private static readonly string LogFolder = Path.Combine(Utilities.BaseCommonAppPath(), "Logs");
 
         private static string CurrentLogFile
         {

@@ -24,9 +24,9 @@ namespace BLSoft
         {
             try
             {
-                using (StreamReader reader = new StreamReader(path))
+                using (FileStream stream = File.OpenRead(path))
                 {
-                    return DeserializeFromStream<T>(reader.BaseStream);
+                    return DeserializeFromStream<T>(stream);
                 }
             }
             catch (IOException)
