@@ -619,7 +619,7 @@ namespace LantaLio
                         {
                             while (dataReader.Read())
                             {
-                                result.Items.Add(new TvListing() { Name = dataReader.GetString(0), StartTime = dataReader.GetDateTime(1), EndTime = dataReader.GetDateTime(2) });
+                                result.Items.Add(new TvListing() { Name = dataReader.IsDBNull(0) ? null : dataReader.GetString(0), StartTime = dataReader.GetDateTime(1), EndTime = dataReader.GetDateTime(2) });
                             }
                         }
                     }
@@ -730,16 +730,19 @@ namespace LantaLio
 
                         // Clean Expired Cache
                         int storyCount = storyIds.Count();
-                        // Only the first MaxStories ids are kept; the rest are deleted.
-                        if (storyCount > Globals.MaxStories)
+                        // Only as many ids as there are listings, and at most MaxStories, are kept;
+                        // the rest are deleted and dropped from the list.
+                        int keepCount = Math.Min(Globals.MaxStories, listings.Items.Count);
+                        if (storyCount > keepCount)
                         {
-                            for (int i = Globals.MaxStories; i < storyIds.Count; i++)
+                            for (int i = keepCount; i < storyIds.Count; i++)
                             {
                                 m_dbCommand.CommandText = "DELETE FROM story WHERE ID = @storyID";
                                 m_dbCommand.Parameters.Clear();
                                 m_dbCommand.Parameters.AddWithValue("@storyID", storyIds[i]);
                                 m_dbCommand.ExecuteNonQuery();
                             }
+                            storyIds.RemoveRange(keepCount, storyCount - keepCount);
                         }
 
                         // Insert or Update
@@ -1107,9 +1110,9 @@ namespace LantaLio
         private int GetTimeToNextUpdateInSeconds()
         {
             // The picker's time of day is used as an interval, not a clock time. The target is
-            // today's midnight plus the interval plus the time of day of lastCheckTime, which is
-            // lastCheckTime plus the interval. With an interval of 00:05:00 and a last check at
-            // 14:00:00, the target is 14:05:00, so at 14:00:00 this returns 301.
+            // the midnight of lastCheckTime's day plus the interval plus the time of day of
+            // lastCheckTime, which is lastCheckTime plus the interval. With an interval of 00:05:00
+            // and a last check at 14:00:00, the target is 14:05:00, so at 14:00:00 this returns 301.
             int seconds = 0;
 
             DateTime? startTime = this.timeCheckTvListings.Value;
@@ -1117,16 +1120,16 @@ namespace LantaLio
             {
                 DateTime now = DateTime.Now;
 
-                DateTime startTotal = new DateTime(now.Year, now.Month, now.Day, startTime.Value.Hour, startTime.Value.Minute, startTime.Value.Second);
+                DateTime startTotal = new DateTime(lastCheckTime.Year, lastCheckTime.Month, lastCheckTime.Day, startTime.Value.Hour, startTime.Value.Minute, startTime.Value.Second);
                 TimeSpan time = new TimeSpan();
 
                 startTotal = startTotal.Add(new TimeSpan(lastCheckTime.Hour, lastCheckTime.Minute, lastCheckTime.Second));
 
-                time = startTotal - DateTime.Now;
+                time = startTotal - now;
 
                 // The cast truncates and the +1 rounds the remainder up, so 300.4 seconds left
-                // becomes 301.
-                seconds = (int)time.TotalSeconds + 1;
+                // becomes 301. A read that is already due gives 0, which the next tick starts.
+                seconds = Math.Max((int)time.TotalSeconds + 1, 0);
             }
 
             return seconds;

@@ -177,12 +177,53 @@ namespace LantaLio.Tests
                 Assert.False(Ui.Get<Timer>(form, "timerFeed").Enabled);
                 Assert.Equal("Reader Manually Disabled", Db.Rows("SELECT StatusDetail FROM utility_status")[0][0]);
 
+                // Enabled again a day after the last read, which is then overdue.
+                Db.Clear();
+                typeof(FormMain).GetField("lastCheckTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, DateTime.Now.AddDays(-1));
                 click.Invoke(light, new object[] { EventArgs.Empty });
 
                 Assert.True(IsGreen(light));
                 Assert.True(Ui.Get<RadButton>(form, "buttonReadNow").Enabled);
                 Assert.True(Ui.Get<Timer>(form, "timerFeed").Enabled);
                 Assert.Equal("Reader Manually Enabled", Db.Rows("SELECT StatusDetail FROM utility_status")[0][0]);
+                Ui.PumpUntil(() => Db.Rows("SELECT ID FROM story").Count == 2);
+                Idle(form);
+                Assert.EndsWith("Feeds read successfully.", Status(form));
+            });
+        }
+
+        [Fact]
+        public void EachListingKeepsOneStoryWithManyChannelsFewerChannelsOrNoNextProgramme()
+        {
+            Ui.Run(() =>
+            {
+                Db.Clear();
+                string feed = Db.Feed("six", Db.Programme("News", -10, 20), Db.Programme("Film", 20, 120));
+                FormMain form = Open(Db.Instance("Desk", feed, feed, feed, feed, feed, feed));
+                Assert.Equal(12, Stories().Count);
+
+                // Twelve stories, more than MaxStories, are rewritten.
+                Db.Feed("six", Db.Programme("Breaking", -10, 20), Db.Programme("Film", 20, 120));
+                ReadNow(form);
+                Assert.Equal(new object[] { "Breaking", "Breaking", "Breaking", "Breaking", "Breaking", "Breaking", "Film", "Film", "Film", "Film", "Film", "Film" }, Stories().ConvertAll(s => s[1]));
+
+                DataGridView grid = Ui.Get<RadGridView>(form, "radGridView1");
+                for (int removed = 0; removed < 5; removed++)
+                {
+                    grid.ClearSelection();
+                    grid.Rows[1].Selected = true;
+                    Ui.Answer("Yes");
+                    Ui.Click(Ui.Get<RadButton>(form, "btnRemove"));
+                }
+                ReadNow(form);
+                Assert.Equal(new object[] { "Breaking", "Film" }, Stories().ConvertAll(s => s[1]));
+
+                // Without a next programme its story has no text, and the next reads still succeed.
+                Db.Feed("six", Db.Programme("Breaking", -10, 20));
+                ReadNow(form);
+                ReadNow(form);
+                Assert.EndsWith("Feeds read successfully.", Status(form));
+                Assert.Equal(new object[] { "Breaking", DBNull.Value }, Stories().ConvertAll(s => s[1]));
             });
         }
 
