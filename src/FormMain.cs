@@ -873,6 +873,10 @@ namespace LantaLio
 
                 DBDisconnect();
             }
+            else
+            {
+                m_errMsg = string.Format("{0}: Error: Could not connect to database.", MyInstance.InstanceName);
+            }
         }
 
         private void ReadNow()

@@ -140,7 +140,7 @@ namespace LantaLio.Tests
         }
 
         [Fact]
-        public void AChannelWithAnEmptyUrlAndABadFeedAreSkippedAndTheOthersWritten()
+        public void AChannelWithAnEmptyUrlAndABadFeedAreSkippedAndTheOthersWrittenWhileAnUnreachableDatabaseIsAnError()
         {
             Ui.Run(() =>
             {
@@ -156,6 +156,12 @@ namespace LantaLio.Tests
                 string log = File.ReadAllText(Directory.GetFiles(Path.Combine(Ui.DataDir, "Logs"))[0]);
                 Assert.Contains("Desk: Error: Url for Channel 'Channel 2' is Empty", log);
                 Assert.Contains("Desk: Error Loading XML File from Url '" + bad, log);
+
+                // The database stops answering between reads.
+                form.GetInstance().MySQLPort = "1";
+                typeof(FormMain).GetMethod("DBInit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                ReadNow(form);
+                Assert.EndsWith("Desk: Error: Could not connect to database.", Status(form));
             });
         }
 
