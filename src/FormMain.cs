@@ -1046,10 +1046,12 @@ namespace LantaLio
 
                 ErrorLog.Log(string.Format("{0}: {1}", MyInstance.InstanceName, ex.Message));
             }
-
-            if (disconnectAtFinish)
+            finally
             {
-                DBDisconnect();
+                if (disconnectAtFinish)
+                {
+                    DBDisconnect();
+                }
             }
         }
 
@@ -1102,6 +1104,10 @@ namespace LantaLio
 
         private void pictureBoxEnabled_Click(object sender, EventArgs e)
         {
+            // Skipped while the feed worker runs, because the heartbeat uses the same connection
+            // and command objects.
+            if (bgWorkerFeed.IsBusy) return;
+
             enabled = !enabled;
 
             ToggleEnabled(enabled);
@@ -1180,10 +1186,10 @@ namespace LantaLio
                 rowsToDelete.Add(row.Index);
             }
 
-            foreach (int rowNumber in rowsToDelete)
+            foreach (int rowNumber in rowsToDelete.OrderByDescending(index => index))
             {
                 // The list entry and the grid row are removed at the same index so the two stay
-                // aligned.
+                // aligned. The highest index goes first, so the lower ones still point at their rows.
                 MyInstance.TvListingsList.RemoveAt(rowNumber);
                 radGridView1.Rows[rowNumber].Delete();
             }

@@ -65,9 +65,9 @@ namespace LantaLio
             T parms = default(T);
             var assembly = Assembly.GetExecutingAssembly();
             var result = assembly.GetName().Name + ".Resources." + Path.GetFileName(filename);
-            var resourceStream = assembly.GetManifestResourceStream(result);
             // When no matching resource exists, the result stays default(T) and nothing is written
-            // to disk.
+            // to disk. The stream is disposed once read.
+            using (var resourceStream = assembly.GetManifestResourceStream(result))
             if (resourceStream != null)
             {
                 parms = XmlHelper.DeserializeFromStream<T>(resourceStream);
