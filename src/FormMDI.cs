@@ -90,7 +90,8 @@ namespace LantaLio
             bool openANewInstance = false;
             if (File.Exists(Globals.instancesFile))
             {
-                ReaderInstance[] instances = XmlHelper.Deserialize<ReaderInstance[]>(Globals.instancesFile);
+                // An empty or unreadable file gives null, which restores nothing.
+                ReaderInstance[] instances = XmlHelper.Deserialize<ReaderInstance[]>(Globals.instancesFile) ?? new ReaderInstance[0];
                 foreach (ReaderInstance row in instances)
                 {
                     bool instanceAlreadyLoaded = false;

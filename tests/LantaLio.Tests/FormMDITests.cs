@@ -136,6 +136,21 @@ namespace LantaLio.Tests
         }
 
         [Fact]
+        public void AnEmptyInstancesFileAsksForAFirstInstance()
+        {
+            Ui.Run(() =>
+            {
+                File.WriteAllText(Globals.instancesFile, "");
+                Ui.Answer("Cancel");
+
+                FormMDI mdi = Start();
+
+                Assert.Equal(new[] { "New Instance" }, Ui.Dialogs);
+                Assert.Empty(Dock(mdi).DockWindows);
+            });
+        }
+
+        [Fact]
         public void DeleteInstanceAsksAndNoKeepsTheWindowWhileYesClosesIt()
         {
             Ui.Run(() =>
