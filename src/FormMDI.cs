@@ -28,10 +28,10 @@ namespace LantaLio
             if (formInstanceName.ShowDialog() == DialogResult.OK)
             {
                 FormMain formMain = new FormMain();
-                string mailbox = (string)formInstanceName.Tag;
-                if (mailbox.Length > 0)
+                string instanceName = (string)formInstanceName.Tag;
+                if (instanceName.Length > 0)
                 {
-                    formMain.instance = mailbox;
+                    formMain.instance = instanceName;
                     formMain.MdiParent = this;
                     Globals.instances.Add(formMain.GetInstance());
                     formMain.Show();
@@ -87,7 +87,7 @@ namespace LantaLio
 
         private void bgWorkerLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            bool openANewInstance = false;
+            bool instanceRestored = false;
             if (File.Exists(Globals.instancesFile))
             {
                 // An empty or unreadable file gives null, which restores nothing.
@@ -115,13 +115,13 @@ namespace LantaLio
                         // This relies on the form just shown being the active dock window, since
                         // RadDock picks up MDI children automatically.
                         radDock.ActiveWindow.Name = row.InstanceName;
-                        openANewInstance = true;
+                        instanceRestored = true;
                     }
                 }
             }
             // No window was opened because the file was missing, empty or all duplicates, so the
             // user is asked for a first instance.
-            if (openANewInstance == false)
+            if (instanceRestored == false)
             {
                 radMenuItemNewInstance_Click(null, null);
             }

@@ -260,9 +260,9 @@ namespace LantaLio
 
         public ReaderInstance GetInstance() { return MyInstance; }
 
-        public void Settings(ReaderInstance rssInstance)
+        public void Settings(ReaderInstance readerInstance)
         {
-            MyInstance = rssInstance;
+            MyInstance = readerInstance;
         }
 
         /// <summary>
@@ -274,12 +274,12 @@ namespace LantaLio
         {
             // The connection string sets a 30 s connect timeout and a 60 s command timeout.
             // utf8mb4 allows full Unicode text.
-            string slqserver = string.Format("data source={0};user id={1};password={2};database={3};port={4};Connect Timeout=30;Default Command Timeout=60;CharSet=utf8mb4",
+            string connectionString = string.Format("data source={0};user id={1};password={2};database={3};port={4};Connect Timeout=30;Default Command Timeout=60;CharSet=utf8mb4",
                 MyInstance.MySQLServer, MyInstance.MySQLUserid, MyInstance.MySQLPassword, MyInstance.DatabaseName, MyInstance.MySQLPort);
 
             // A new connection is built on every call. The single command object is re-pointed at
             // it.
-            m_dbConn = new MySqlConnection(slqserver);
+            m_dbConn = new MySqlConnection(connectionString);
             m_dbCommand.CommandType = CommandType.Text;
             m_dbCommand.Connection = m_dbConn;
         }
@@ -530,7 +530,7 @@ namespace LantaLio
             return result;
         }
 
-        private void UpdatateTvListingsFeeds()
+        private void UpdateTvListingsFeeds()
         {
             try
             {
@@ -857,7 +857,7 @@ namespace LantaLio
         {
             // Feeds are fetched before the database is updated, so failed feeds contribute their
             // previous listings.
-            UpdatateTvListingsFeeds();
+            UpdateTvListingsFeeds();
             UpdateSuperTickerDB();
         }
 

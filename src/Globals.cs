@@ -64,10 +64,10 @@ namespace LantaLio
         {
             T parms = default(T);
             var assembly = Assembly.GetExecutingAssembly();
-            var result = assembly.GetName().Name + ".Resources." + Path.GetFileName(filename);
+            var resourceName = assembly.GetName().Name + ".Resources." + Path.GetFileName(filename);
             // When no matching resource exists, the result stays default(T) and nothing is written
             // to disk. The stream is disposed once read.
-            using (var resourceStream = assembly.GetManifestResourceStream(result))
+            using (var resourceStream = assembly.GetManifestResourceStream(resourceName))
             if (resourceStream != null)
             {
                 parms = XmlHelper.DeserializeFromStream<T>(resourceStream);

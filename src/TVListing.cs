@@ -37,10 +37,10 @@ namespace LantaLio
             {
                 // "True"/"False" in any case parse here, and XmlConvert also accepts "1" and "0";
                 // any other text throws FormatException.
-                bool boo = false;
-                if (!Boolean.TryParse(value, out boo))
-                    boo = XmlConvert.ToBoolean(value);
-                this.IsBlackoutOut = boo;
+                bool isBlackout = false;
+                if (!Boolean.TryParse(value, out isBlackout))
+                    isBlackout = XmlConvert.ToBoolean(value);
+                this.IsBlackoutOut = isBlackout;
             }
         }
 
