@@ -467,21 +467,19 @@ namespace LantaLio
                 {
                     try
                     {
-                        MySqlDataReader dataReader = null;
-
                         m_dbCommand.CommandText = "SELECT id FROM story_topic WHERE name=@name LIMIT 1";
 
                         m_dbCommand.Parameters.Clear();
                         m_dbCommand.Parameters.AddWithValue("@name", topicName);
 
-                        dataReader = m_dbCommand.ExecuteReader();
+                        MySqlDataReader dataReader = m_dbCommand.ExecuteReader();
                         if (dataReader != null)
                         {
                             if (dataReader.HasRows)
                             {
                                 if (dataReader.Read())
                                 {
-                                    result = (long)dataReader.GetInt32(0);
+                                    result = dataReader.GetInt32(0);
                                 }
 
                                 dataReader.Close();
@@ -802,7 +800,7 @@ namespace LantaLio
             // The topic is looked up by name and created if it does not exist.
             long? topicID = GetStoryTopicID(Globals.TopicName);
 
-            if (!topicID.HasValue || topicID.HasValue == false) return;
+            if (!topicID.HasValue) return;
 
             try
             {
@@ -989,7 +987,6 @@ namespace LantaLio
 
                         // The first row returned is the one kept and updated. The others are
                         // deleted once the reader is closed, as the connection allows one at a time.
-                        int lastId = id;
                         List<int> extraIds = new List<int>();
                         while (dataReader.Read())
                         {
@@ -1000,18 +997,16 @@ namespace LantaLio
 
                         foreach (int extraId in extraIds)
                         {
-                            id = extraId;
-
                             m_dbCommand.CommandText = "DELETE FROM utility_status WHERE id = @id";
                             m_dbCommand.Parameters.Clear();
-                            m_dbCommand.Parameters.AddWithValue("@id", id);
+                            m_dbCommand.Parameters.AddWithValue("@id", extraId);
                             m_dbCommand.ExecuteNonQuery();
                         }
 
                         m_dbCommand.CommandText =
                             "UPDATE utility_status SET StatusDetail=@statusDetail, Status=@status, NextRunTime=CURRENT_TIMESTAMP+INTERVAL @interval MINUTE, Version=@version, SystemIP=@systemIP, SystemName=@systemName WHERE id=@id";
                         m_dbCommand.Parameters.Clear();
-                        m_dbCommand.Parameters.AddWithValue("@id", lastId);
+                        m_dbCommand.Parameters.AddWithValue("@id", id);
                         m_dbCommand.Parameters.AddWithValue("@statusDetail", statusDetail);
                         m_dbCommand.Parameters.AddWithValue("@status", status);
                         m_dbCommand.Parameters.AddWithValue("@interval", updateIntervalInMin);
@@ -1126,16 +1121,15 @@ namespace LantaLio
             int seconds = 0;
 
             DateTime? startTime = this.timeCheckTvListings.Value;
-            if (startTime != null && startTime.HasValue)
+            if (startTime.HasValue)
             {
                 DateTime now = DateTime.Now;
 
                 DateTime startTotal = new DateTime(lastCheckTime.Year, lastCheckTime.Month, lastCheckTime.Day, startTime.Value.Hour, startTime.Value.Minute, startTime.Value.Second);
-                TimeSpan time = new TimeSpan();
 
                 startTotal = startTotal.Add(new TimeSpan(lastCheckTime.Hour, lastCheckTime.Minute, lastCheckTime.Second));
 
-                time = startTotal - now;
+                TimeSpan time = startTotal - now;
 
                 // The cast truncates and the +1 rounds the remainder up, so 300.4 seconds left
                 // becomes 301. A read that is already due gives 0, which the next tick starts.
